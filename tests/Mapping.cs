@@ -20,7 +20,7 @@ namespace Setup.Tests
         public void StartFillsTheTwelveListsWithTheSame70KeysAndShowsTheHints()
         {
             Run.NoSavedKey();
-            new Run(Setup =>
+            new Run().Start(Setup =>
             {
                 Assert.Equal(70, Setup.KeyItems.Select(Key => Key.KeyValue).Distinct().Count());
                 foreach (string List in Lists)
@@ -45,7 +45,7 @@ namespace Setup.Tests
                     Key.SetValue(Values[i], Saved[i], RegistryValueKind.DWord);
             Key.Close();
 
-            Run Started = new Run(Setup =>
+            Run Started = new Run().Start(Setup =>
             {
                 for (int i = 0; i < 12; i++)
                     if (i == 9)
@@ -62,7 +62,7 @@ namespace Setup.Tests
         public void LoadWithNoSavedKeySelectsTheDefaultsAndWarns()
         {
             Run.NoSavedKey();
-            Run Started = new Run(Setup =>
+            Run Started = new Run().Start(Setup =>
             {
                 for (int i = 0; i < 12; i++)
                     Assert.Equal(Defaults[i], Selected(Setup, Lists[i]));
@@ -75,7 +75,7 @@ namespace Setup.Tests
         {
             Run.NoSavedKey();
             int[] Chosen = new int[12];
-            Run Exited = new Run(Setup =>
+            Run Exited = new Run().Start(Setup =>
             {
                 for (int i = 0; i < 12; i++)
                 {

@@ -22,7 +22,7 @@ namespace Setup.Tests
         public string File;
         public bool ClosedItself = true;
 
-        public Run(params Action<SetupForm>[] Steps)
+        public Run Start(params Action<SetupForm>[] Steps)
         {
             Queue<Action<SetupForm>> Left = new Queue<Action<SetupForm>>(Steps);
             Exception Failure = null;
@@ -51,14 +51,30 @@ namespace Setup.Tests
                         Messages.Add((string)Private(Top, "msgbox_text"));
                         Top.Close();
                     }
-                    else if (Top.GetType().Name == "DialogForm")
+                    else if (Top != Setup)
                     {
+                        // The open file dialog.
                         object Dialog = Private(Setup, "OD");
                         ((ComboBox)Private(Dialog, "fileNameComboBox")).Text = File;
                         ((Button)Private(Dialog, "openSaveButton")).PerformClick();
                     }
                     else if (Left.Count > 0)
-                        Left.Dequeue()(Setup);
+                    {
+                        // The step runs after this tick, since Mono fires no timer again while its
+                        // tick runs, and a step can wait on a message box or file dialog.
+                        Action<SetupForm> Step = Left.Dequeue();
+                        Setup.BeginInvoke((MethodInvoker)delegate
+                        {
+                            try
+                            {
+                                Step(Setup);
+                            }
+                            catch (Exception E)
+                            {
+                                Failure = E;
+                            }
+                        });
+                    }
                     else
                     {
                         ClosedItself = false;
@@ -76,6 +92,7 @@ namespace Setup.Tests
             Clock.Dispose();
             if (Failure != null)
                 ExceptionDispatchInfo.Capture(Failure).Throw();
+            return this;
         }
 
         static object Private(object Owner, string Name)
