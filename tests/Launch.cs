@@ -17,9 +17,10 @@ namespace Setup.Tests
         /// <summary>
         /// Chooses another key for A, clicks Load .NDS and answers the file dialog with a new game file
         /// of 1234 bytes named Name. Beside is the text of the emulator file beside the program, a
-        /// runnable one when it starts with "#!", or null for none.
+        /// runnable one when it starts with "#!", or null for none. With Printed, the file that the
+        /// emulator prints to, that file stays until the emulator has printed the whole mapping.
         /// </summary>
-        static Run Load(string Name, string Beside)
+        static Run Load(string Name, string Beside, string Printed = null)
         {
             Run.NoSavedKey();
             string Game = Path.Combine(Home, Name);
@@ -33,11 +34,14 @@ namespace Setup.Tests
                     if (Beside.StartsWith("#!"))
                         Process.Start("chmod", "+x " + Emulator).WaitForExit();
                 }
-                return new Run { File = Game }.Start(Setup =>
+                Run Loaded = new Run { File = Game }.Start(Setup =>
                 {
                     Run.Combo(Setup, "cA").SelectedIndex = 50;
                     Run.Click(Setup, "bLOAD");
                 });
+                for (int i = 0; Printed != null && i < 200 && !File.ReadAllText(Printed).Contains("KeySelect"); i++)
+                    Thread.Sleep(100);
+                return Loaded;
             }
             finally
             {
@@ -53,12 +57,9 @@ namespace Setup.Tests
             string StandInCopy = Path.Combine(Home, "DuoS.exe"), Printed = Path.Combine(Home, "printed.txt");
             File.WriteAllBytes(StandInCopy, StandIn);
             File.WriteAllText(Printed, "");
-            Run Loaded = Load("Game.NDS", "#!/bin/sh\nexec mono " + StandInCopy + " \"$@\" > " + Printed + "\n");
+            Run Loaded = Load("Game.NDS", "#!/bin/sh\nexec mono " + StandInCopy + " \"$@\" > " + Printed + "\n", Printed);
             Assert.True(Loaded.ClosedItself);
             Assert.DoesNotContain(Loaded.Messages, Message => Message.StartsWith("Unable"));
-
-            for (int i = 0; i < 200 && !File.ReadAllText(Printed).Contains("KeySelect"); i++)
-                Thread.Sleep(100);
             string Output = File.ReadAllText(Printed);
             int Chosen = (int)Registry.CurrentUser.OpenSubKey(@"Software\DuoS").GetValue("KeyA");
             Assert.Contains("Game: " + Path.Combine(Home, "Game.NDS") + "\n", Output);
