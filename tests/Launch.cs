@@ -57,12 +57,12 @@ namespace Setup.Tests
             string StandInCopy = Path.Combine(Home, "DuoS.exe"), Printed = Path.Combine(Home, "printed.txt");
             File.WriteAllBytes(StandInCopy, StandIn);
             File.WriteAllText(Printed, "");
-            Run Loaded = Load("Game.NDS", "#!/bin/sh\nexec mono " + StandInCopy + " \"$@\" > " + Printed + "\n", Printed);
+            Run Loaded = Load("Upper.NDS", "#!/bin/sh\nexec mono " + StandInCopy + " \"$@\" > " + Printed + "\n", Printed);
             Assert.True(Loaded.ClosedItself);
             Assert.DoesNotContain(Loaded.Messages, Message => Message.StartsWith("Unable"));
             string Output = File.ReadAllText(Printed);
             int Chosen = (int)Registry.CurrentUser.OpenSubKey(@"Software\DuoS").GetValue("KeyA");
-            Assert.Contains("Game: " + Path.Combine(Home, "Game.NDS") + "\n", Output);
+            Assert.Contains("Game: " + Path.Combine(Home, "Upper.NDS") + "\n", Output);
             Assert.Contains("Size: 1234 bytes\n", Output);
             Assert.Contains("KeyA: " + Chosen + "\n", Output);
         }
