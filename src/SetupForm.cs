@@ -306,7 +306,7 @@ namespace Setup
                         "DuoS DSEMU", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                if (!ExecuteCommand(executableFile, OD.FileName))
+                if (!ExecuteCommand(executableFile, "\"" + OD.FileName + "\""))
                 {
                     MessageBox.Show(null, "Unable to launch DuoS.exe" + '\r' + '\n',
                         "DuoS DSEMU", MessageBoxButtons.OK, MessageBoxIcon.Hand);

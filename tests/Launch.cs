@@ -24,6 +24,7 @@ namespace Setup.Tests
         {
             Run.NoSavedKey();
             string Game = Path.Combine(Home, Name);
+            Directory.CreateDirectory(Path.GetDirectoryName(Game));
             File.WriteAllBytes(Game, new byte[1234]);
             File.Delete(Emulator);
             try
@@ -50,19 +51,21 @@ namespace Setup.Tests
             }
         }
 
-        [Fact]
-        public void LoadNdsSavesTheMappingThenStartsTheEmulatorOnTheGameAndCloses()
+        [Theory]
+        [InlineData("Upper.NDS")]
+        [InlineData("My Games/Upper.NDS")]
+        public void LoadNdsSavesTheMappingThenStartsTheEmulatorOnTheGameAndCloses(string Name)
         {
             // The emulator beside the program runs the stand-in, which prints to a file here.
             string StandInCopy = Path.Combine(Home, "DuoS.exe"), Printed = Path.Combine(Home, "printed.txt");
             File.WriteAllBytes(StandInCopy, StandIn);
             File.WriteAllText(Printed, "");
-            Run Loaded = Load("Upper.NDS", "#!/bin/sh\nexec mono " + StandInCopy + " \"$@\" > " + Printed + "\n", Printed);
+            Run Loaded = Load(Name, "#!/bin/sh\nexec mono " + StandInCopy + " \"$@\" > " + Printed + "\n", Printed);
             Assert.True(Loaded.ClosedItself);
             Assert.DoesNotContain(Loaded.Messages, Message => Message.StartsWith("Unable"));
             string Output = File.ReadAllText(Printed);
             int Chosen = (int)Registry.CurrentUser.OpenSubKey(@"Software\DuoS").GetValue("KeyA");
-            Assert.Contains("Game: " + Path.Combine(Home, "Upper.NDS") + "\n", Output);
+            Assert.Contains("Game: " + Path.Combine(Home, Name) + "\n", Output);
             Assert.Contains("Size: 1234 bytes\n", Output);
             Assert.Contains("KeyA: " + Chosen + "\n", Output);
         }
