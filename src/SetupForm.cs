@@ -41,47 +41,47 @@ namespace Setup
             comboBox1.SelectedIndex = 0;
             comboBox2.SelectedIndex = 0;
 
-            KeyItems.Add(new KeyItem("UP (ARROW)", 38));
-            KeyItems.Add(new KeyItem("DOWN (ARROW)", 40));
-            KeyItems.Add(new KeyItem("LEFT (ARROW)", 37));
-            KeyItems.Add(new KeyItem("RIGHT (ARROW)", 39));
+            KeyItems.Add(new KeyItem("UP (ARROW)", (int)Keys.Up));
+            KeyItems.Add(new KeyItem("DOWN (ARROW)", (int)Keys.Down));
+            KeyItems.Add(new KeyItem("LEFT (ARROW)", (int)Keys.Left));
+            KeyItems.Add(new KeyItem("RIGHT (ARROW)", (int)Keys.Right));
 
-            for (int e = 65; e <= 90; e++)
+            for (int e = (int)Keys.A; e <= (int)Keys.Z; e++)
             {
                 // The Keys enum names codes 65 to 90 as A to Z. For example, 65 gives "A
                 // (LETTER)".
                 KeyItems.Add(new KeyItem(((Keys)e).ToString() + " (LETTER)", e));
             }
-            for (int e = 48; e <= 57; e++)
+            for (int e = (int)Keys.D0; e <= (int)Keys.D9; e++)
             {
-                // (e - 48) + 48 equals e, so the label is the ASCII digit of the code itself. For
-                // example, 53 gives "5 (NUMBER)".
-                KeyItems.Add(new KeyItem(((char)((e - 48) + 48)).ToString() + " (NUMBER)", e));
+                // Codes 48 to 57 are the ASCII digits themselves, so the label is the code's own
+                // character. For example, 53 gives "5 (NUMBER)".
+                KeyItems.Add(new KeyItem(((char)e).ToString() + " (NUMBER)", e));
             }
-            for (int e = 96; e <= 105; e++)
+            for (int e = (int)Keys.NumPad0; e <= (int)Keys.NumPad9; e++)
             {
                 // Numpad codes 96 to 105 map to the digits '0' to '9'. For example, 99 gives "3
                 // (NUMPAD)".
-                KeyItems.Add(new KeyItem(((char)((e - 96) + 48)).ToString() + " (NUMPAD)", e));
+                KeyItems.Add(new KeyItem(((char)((e - (int)Keys.NumPad0) + '0')).ToString() + " (NUMPAD)", e));
             }
             
-            KeyItems.Add(new KeyItem("ESCAPE (KEY)", 27));
-            KeyItems.Add(new KeyItem("TAB (KEY)", 9));
-            KeyItems.Add(new KeyItem("ENTER (KEY)", 13));
-            KeyItems.Add(new KeyItem("SPACE (KEY)", 32));
-            KeyItems.Add(new KeyItem("BACKSPACE (KEY)", 8));
-            KeyItems.Add(new KeyItem("DELETE (KEY)", 46));
-            KeyItems.Add(new KeyItem("INSERT (KEY)", 45));
-            KeyItems.Add(new KeyItem("PAGE DOWN (KEY)", 34));
-            KeyItems.Add(new KeyItem("PAGE UP (KEY)", 33));
-            KeyItems.Add(new KeyItem("HOME (KEY)", 36));
-            KeyItems.Add(new KeyItem("END (KEY)", 35));
+            KeyItems.Add(new KeyItem("ESCAPE (KEY)", (int)Keys.Escape));
+            KeyItems.Add(new KeyItem("TAB (KEY)", (int)Keys.Tab));
+            KeyItems.Add(new KeyItem("ENTER (KEY)", (int)Keys.Enter));
+            KeyItems.Add(new KeyItem("SPACE (KEY)", (int)Keys.Space));
+            KeyItems.Add(new KeyItem("BACKSPACE (KEY)", (int)Keys.Back));
+            KeyItems.Add(new KeyItem("DELETE (KEY)", (int)Keys.Delete));
+            KeyItems.Add(new KeyItem("INSERT (KEY)", (int)Keys.Insert));
+            KeyItems.Add(new KeyItem("PAGE DOWN (KEY)", (int)Keys.PageDown));
+            KeyItems.Add(new KeyItem("PAGE UP (KEY)", (int)Keys.PageUp));
+            KeyItems.Add(new KeyItem("HOME (KEY)", (int)Keys.Home));
+            KeyItems.Add(new KeyItem("END (KEY)", (int)Keys.End));
 
-            for (int e = 112; e <= 120; e++)
+            for (int e = (int)Keys.F1; e <= (int)Keys.F9; e++)
             {
                 // Builds F1 to F9 from a single digit character. For example, 112 gives "F1" and
                 // 120 gives "F9". Past 120 the character would be ':' rather than "10".
-                KeyItems.Add(new KeyItem("F" + ((char)((e - 112) + 49)).ToString() + " (F-KEY)", e));
+                KeyItems.Add(new KeyItem("F" + ((char)((e - (int)Keys.F1) + '1')).ToString() + " (F-KEY)", e));
             }
 
             // The same KeyItem instances are shared by all twelve combos.
@@ -223,10 +223,10 @@ namespace Setup
                 {
                     // When the key exists, each missing value falls back to the same default as
                     // the no-key branch. The int cast expects the DWORD values that Save writes.
-                    Set(cUP, (int)Key.GetValue("KeyUp", 38));
-                    Set(cDOWN, (int)Key.GetValue("KeyDown", 40));
-                    Set(cLEFT, (int)Key.GetValue("KeyLeft", 37));
-                    Set(cRIGHT, (int)Key.GetValue("KeyRight", 39));
+                    Set(cUP, (int)Key.GetValue("KeyUp", (int)Keys.Up));
+                    Set(cDOWN, (int)Key.GetValue("KeyDown", (int)Keys.Down));
+                    Set(cLEFT, (int)Key.GetValue("KeyLeft", (int)Keys.Left));
+                    Set(cRIGHT, (int)Key.GetValue("KeyRight", (int)Keys.Right));
                     Set(cA, (int)Key.GetValue("KeyA", (int)Keys.Z));
                     Set(cB, (int)Key.GetValue("KeyB", (int)Keys.X));
                     Set(cX, (int)Key.GetValue("KeyX", (int)Keys.A));
@@ -242,10 +242,10 @@ namespace Setup
                 {
                     // When no key exists, the defaults are applied and false is returned, so the
                     // constructor shows its warning.
-                    Set(cUP, 38);
-                    Set(cDOWN, 40);
-                    Set(cLEFT, 37);
-                    Set(cRIGHT, 39);
+                    Set(cUP, (int)Keys.Up);
+                    Set(cDOWN, (int)Keys.Down);
+                    Set(cLEFT, (int)Keys.Left);
+                    Set(cRIGHT, (int)Keys.Right);
                     Set(cA, (int)Keys.Z);
                     Set(cB, (int)Keys.X);
                     Set(cX, (int)Keys.A);
