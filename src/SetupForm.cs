@@ -204,7 +204,7 @@ namespace Setup
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show(null, "Unable to save new settings." + '\r' + '\n' + "Previous settings will be used.",
                     "DuoS DSEMU", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -257,7 +257,7 @@ namespace Setup
                     return false;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return false;
             }
@@ -277,7 +277,7 @@ namespace Setup
                 Proc.Start();
                 return true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return false;
             }
@@ -339,7 +339,7 @@ namespace Setup
                     Web.Left = 0;
                     Web.Top = 0;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     ExecuteCommand("http://emulator-news.example");
                 }
@@ -358,7 +358,7 @@ namespace Setup
                     Web.Top = 406;
                     Web.Url = new Uri("http://emulator-news.example");
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     this.Close();
                 }
