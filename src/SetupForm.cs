@@ -104,9 +104,9 @@ namespace Setup
                 cSELECT.Items.Add(e);
             }
 
-            // Load must run after the item lists are filled, because Set searches C.Items; if it
-            // ran earlier, every combo would be left with no selection.
-            if (!Load())
+            // LoadMapping must run after the item lists are filled, because Set searches C.Items; if
+            // it ran earlier, every combo would be left with no selection.
+            if (!LoadMapping())
             {
                 MessageBox.Show(null, "Default settings have been loaded." + '\r' + '\n',
                     "DuoS DSEMU", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -142,7 +142,7 @@ namespace Setup
 
         /// <summary>
         /// Selects the item whose key code equals Value. If no item matches, the selection is
-        /// cleared, so Get later returns 0 and Save writes 0 back for that button.
+        /// cleared, so Get later returns 0 and SaveMapping writes 0 back for that button.
         /// </summary>
         private void Set(ComboBox C, int Value)
         {
@@ -167,7 +167,7 @@ namespace Setup
             return ((KeyItem)C.SelectedItem).KeyValue;
         }
 
-        private bool Save()
+        private bool SaveMapping()
         {
             try
             {
@@ -212,7 +212,7 @@ namespace Setup
             }
         }
 
-        private bool Load()
+        private bool LoadMapping()
         {
             try
             {
@@ -222,7 +222,8 @@ namespace Setup
                 if (Key != null)
                 {
                     // When the key exists, each missing value falls back to the same default as
-                    // the no-key branch. The int cast expects the DWORD values that Save writes.
+                    // the no-key branch. The int cast expects the DWORD values that SaveMapping
+                    // writes.
                     Set(cUP, (int)Key.GetValue("KeyUp", (int)Keys.Up));
                     Set(cDOWN, (int)Key.GetValue("KeyDown", (int)Keys.Down));
                     Set(cLEFT, (int)Key.GetValue("KeyLeft", (int)Keys.Left));
@@ -286,7 +287,7 @@ namespace Setup
         private void bLOAD_Click(object sender, EventArgs e)
         {
             // Saves before launching, so the emulator starts with the current mapping.
-            Save();
+            SaveMapping();
 
             String executableFile = Path.GetDirectoryName(Application.ExecutablePath) +
                 Path.DirectorySeparatorChar + "DuoS.exe";
@@ -370,7 +371,7 @@ namespace Setup
 
         private void bEXIT_Click(object sender, EventArgs e)
         {
-            Save();
+            SaveMapping();
             this.Close();
         }
 

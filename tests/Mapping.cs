@@ -6,7 +6,8 @@ namespace Setup.Tests
 {
     public class Mapping
     {
-        // The twelve key lists, the registry value that Save writes for each, and each default code.
+        // The twelve key lists, the registry value that SaveMapping writes for each, and each default
+        // code.
         static readonly string[] Lists = { "cUP", "cDOWN", "cLEFT", "cRIGHT", "cA", "cB", "cX", "cY", "cL", "cR", "cSTART", "cSELECT" };
         static readonly string[] Values = { "KeyUp", "KeyDown", "KeyLeft", "KeyRight", "KeyA", "KeyB", "KeyX", "KeyY", "KeyL", "KeyR", "KeyStart", "KeySelect" };
         static readonly int[] Defaults = { 38, 40, 37, 39, 90, 88, 65, 83, 81, 87, 13, 8 };
